@@ -9,7 +9,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Xml;
 using DesignSpace.Properties;
-using SharpWebSvcRef;
 
 #endregion
 
