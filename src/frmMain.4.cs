@@ -432,6 +432,9 @@ namespace DesignSpace
                 HttpWebResponse webRes = (HttpWebResponse)webReq.GetResponse();
                 Stream web_media = webRes.GetResponseStream();
                 img = Image.FromStream(web_media);
+                // Closing the response hands its connection back. Left open, it stays taken and
+                // after a few images every new request waits until it times out.
+                webRes.Close();
             }
             catch (Exception)
             {
