@@ -297,9 +297,11 @@ namespace DesignSpace
             {
                 File.Copy(file, previewDirectory + "\\" + Path.GetFileName(file), true);
             }
+            // The image paths are joined with Path.Combine: Image.Save hands its path to GDI+ as
+            // it is, so a hard-coded backslash would not be a folder separator on every system.
             if (pctProfileImage.BackgroundImage != null)
             {
-                string file = previewDirectory + "\\pi";
+                string file = Path.Combine(previewDirectory, "pi");
                 pctProfileImage.BackgroundImage.Save(file);
             }
             else if (File.Exists(previewDirectory + "\\pi"))
@@ -309,7 +311,7 @@ namespace DesignSpace
 
             if (pctBackground.BackgroundImage != null)
             {
-                string file = previewDirectory + "\\bg";
+                string file = Path.Combine(previewDirectory, "bg");
                 pctBackground.BackgroundImage.Save(file);
             }
             else if (File.Exists(previewDirectory + "\\bg"))
@@ -319,7 +321,7 @@ namespace DesignSpace
 
             if (pctAppletBackground.BackgroundImage != null)
             {
-                string file = previewDirectory + "\\abg";
+                string file = Path.Combine(previewDirectory, "abg");
                 pctAppletBackground.BackgroundImage.Save(file);
             }
             else if (File.Exists(previewDirectory + "\\abg"))
