@@ -285,7 +285,7 @@ namespace DesignSpace
         /// </summary>
         private void previewInBrowserToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string previewDirectory = Application.LocalUserAppDataPath + "\\Preview";
+            string previewDirectory = Path.Combine(Application.LocalUserAppDataPath, "Preview");
             if (!Directory.Exists(previewDirectory))
             {
                 Directory.CreateDirectory(previewDirectory);
@@ -297,8 +297,8 @@ namespace DesignSpace
             {
                 File.Copy(file, previewDirectory + "\\" + Path.GetFileName(file), true);
             }
-            // The image paths are joined with Path.Combine: Image.Save hands its path to GDI+ as
-            // it is, so a hard-coded backslash would not be a folder separator on every system.
+            // The image paths, like the folder's own, are joined with Path.Combine: Image.Save
+            // hands its path to GDI+ as it is, so a backslash is not a separator on every system.
             if (pctProfileImage.BackgroundImage != null)
             {
                 string file = Path.Combine(previewDirectory, "pi");
