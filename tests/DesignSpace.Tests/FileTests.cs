@@ -1,0 +1,89 @@
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
+using Xunit;
+
+namespace DesignSpace.Tests
+{
+	public class FileTests
+	{
+		static readonly string Dir = Directory.CreateDirectory( Path.Combine( Path.GetTempPath(), "designspace-files" ) ).FullName;
+		const string DefaultURL = "http://www.myspace.com/[your_page]";
+
+		static void SetURL( App app, string text )
+		{
+			app.Do( () => app.Field<Label>( "lblURL" ).Text = text );
+		}
+
+		[Fact]
+		public void New_AsksToSaveChangesThenLoadsTheDefaults()
+		{
+			using ( var app = new App() )
+			{
+				SetURL( app, "http://example.test/me" );
+				app.Modal( "newToolStripMenuItem_Click", App.Message( "Save changes made to the current project?", DialogResult.No ) );
+				Assert.Equal( DefaultURL, app.Field<Label>( "lblURL" ).Text );
+				Assert.Equal( 1, app.StateCount );
+			}
+		}
+
+		[Fact]
+		public void Save_WritesTheProjectAndCtrlSSavesItAgain()
+		{
+			string file = Path.Combine( Dir, "My.Page.dpf" );
+			File.Delete( file );
+			using ( var app = new App() )
+			{
+				SetURL( app, "http://example.test/first" );
+				app.Modal( "saveToolStripMenuItem_Click", App.Dialog<SaveFileDialog>( d => d.FileName = file ), App.Message( "Project saved successfully!" ) );
+				Assert.False( app.Field<ToolStripMenuItem>( "saveToolStripMenuItem" ).Enabled );
+				SetURL( app, "http://example.test/second" );
+				app.Modal( () => app.Key( "frmMain_KeyDown", Keys.Control | Keys.S ), App.Message( "Project saved successfully!" ) );
+			}
+			var saved = new XmlDocument();
+			saved.Load( file );
+			Assert.Equal( "2", saved.DocumentElement.GetAttribute( "saveStateIndex" ) );
+			Assert.Equal( "http://example.test/second", ( (XmlElement)saved.DocumentElement.LastChild ).GetAttribute( "urlText" ) );
+		}
+
+		[Fact]
+		public void Save_ShowsAMessageWhenTheFileCannotBeWritten()
+		{
+			using ( var app = new App() )
+			{
+				app.Modal( "saveToolStripMenuItem_Click", App.Dialog<SaveFileDialog>( d => d.FileName = Path.Combine( Dir, "missing", "x.dpf" ) ),
+					App.Message( "There was an error attempting to save the file." ) );
+				Assert.Equal( "", app.Field<string>( "currentFile" ) );
+			}
+		}
+
+		[Fact]
+		public void Open_StartsInTemplatesAndRestoresTheProject()
+		{
+			string file = Path.Combine( Dir, "open.dpf" );
+			using ( var app = new App() )
+			{
+				SetURL( app, "http://example.test/saved" );
+				app.Modal( "saveAsToolStripMenuItem_Click", App.Dialog<SaveFileDialog>( d => d.FileName = file ), App.Message( "Project saved successfully!" ) );
+				app.Click( "newToolStripMenuItem_Click" );
+				string templates = app.Field<string>( "templateDirectory" );
+				Directory.CreateDirectory( templates );
+				try
+				{
+					app.Modal( () => app.Key( "frmMain_KeyDown", Keys.Control | Keys.O ), App.Dialog<OpenFileDialog>( d =>
+					{
+						Assert.Equal( templates, d.InitialDirectory );
+						d.FileName = file;
+					} ) );
+				}
+				finally
+				{
+					Directory.Delete( templates );
+				}
+				Assert.Equal( "http://example.test/saved", app.Field<Label>( "lblURL" ).Text );
+				Assert.True( app.Field<PictureBox>( "pctUndo" ).Enabled );
+				Assert.False( app.Field<PictureBox>( "pctRedo" ).Enabled );
+			}
+		}
+	}
+}
