@@ -138,7 +138,9 @@ namespace DesignSpace {
             saveToolStripMenuItem.Enabled = false;
 
             // Add Tool Tips
-            toolTip.AutoPopDelay = 0;
+            // The tips stay up as long as a tool tip can (32767 ms). A delay of 0 is no timer
+            // interval at all, and the first tip shown throws.
+            toolTip.AutoPopDelay = 32767;
             // Tips appear after only 50 ms and also show while the form is inactive.
             toolTip.InitialDelay = 50;
             toolTip.ReshowDelay = 50;
