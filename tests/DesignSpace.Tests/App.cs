@@ -168,6 +168,18 @@ namespace DesignSpace.Tests
 			Assert.Equal( answers.Length, next );
 		}
 
+		public void Copy( string text )
+		{
+			Do( () => Clipboard.SetText( text ) );
+		}
+
+		/// <summary>Copies text and clicks a right-click menu item that pastes it.</summary>
+		public void Paste( string text, string menuItem, params Action<Form>[] answers )
+		{
+			Copy( text );
+			Modal( () => Field<ToolStripMenuItem>( menuItem ).PerformClick(), answers );
+		}
+
 		/// <summary>The text of a MessageBox window.</summary>
 		public static string MessageText( Form window )
 		{

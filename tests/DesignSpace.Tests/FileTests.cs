@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
@@ -83,6 +84,43 @@ namespace DesignSpace.Tests
 				Assert.Equal( "http://example.test/saved", app.Field<Label>( "lblURL" ).Text );
 				Assert.True( app.Field<PictureBox>( "pctUndo" ).Enabled );
 				Assert.False( app.Field<PictureBox>( "pctRedo" ).Enabled );
+			}
+		}
+
+		[Fact]
+		public void Open_RestoresEveryFieldAndTheThreeLists()
+		{
+			string file = Path.Combine( Dir, "full.dpf" );
+			using ( var app = new App() )
+			{
+				app.Do( () =>
+				{
+					app.Field<Label>( "lblBackgroundColor" ).BackColor = Color.FromArgb( 1, 2, 3 );
+					app.Field<ComboBox>( "cmbBackgroundStyle" ).SelectedIndex = 1;
+					app.Field<ComboBox>( "cmbBackgroundScrolling" ).SelectedIndex = 1;
+					foreach ( string name in new[] { "URL", "Headline", "Mood", "Location" } )
+						app.Field<Label>( "lbl" + name ).Text = name + " text";
+					foreach ( string name in new[] { "AboutMe", "Interests", "Details" } )
+						app.Field<DBPanel>( "pnl" + name ).Controls[ "txt" + name ].Text = name + "\r\ntext";
+					app.Field<Label>( "lblTabTintColor" ).BackColor = Color.FromArgb( 4, 5, 6 );
+					app.Field<Label>( "lblFontPreview" ).Font = new Font( "DejaVu Serif", 11F, FontStyle.Italic );
+					app.Field<Label>( "lblFontColor" ).BackColor = Color.FromArgb( 7, 8, 9 );
+					app.Field<Label>( "lblLinkColor" ).BackColor = Color.FromArgb( 10, 11, 12 );
+				} );
+				app.Copy( ListTests.Photo );
+				foreach ( string button in new[] { "btnBackground_Click", "btnAppletBackground_Click", "btnProfileImage_Click", "btnTableTile_Click" } )
+					app.Click( button );
+				app.Paste( ListTests.Photo, "toolStripMenuItemPastePhotoURL", App.Fill( "txtInput", "caption" ) );
+				app.Paste( ListTests.Song, "toolStripMenuItemPasteSongURL", App.Fill( "txtInput", "title" ) );
+				app.Paste( ListTests.Embed( "sampleVid02" ), "toolStripMenuItemPasteVideo" );
+				app.Click( "UpdateSaveState" );
+				string saved = app.Get( () => app.Field<XmlDocument>( "saveState" ).DocumentElement.LastChild.OuterXml );
+				app.Modal( "saveAsToolStripMenuItem_Click", App.Dialog<SaveFileDialog>( d => d.FileName = file ), App.Message( "Project saved successfully!" ) );
+				app.Click( "newToolStripMenuItem_Click" );
+				app.Modal( "openToolStripMenuItem_Click", App.Dialog<OpenFileDialog>( d => d.FileName = file ) );
+				app.Click( "UpdateSaveState" );
+				Assert.Equal( saved, app.Get( () => app.Field<XmlDocument>( "saveState" ).DocumentElement.LastChild.OuterXml ) );
+				Assert.Equal( "caption", app.Field<ListView>( "lstMyPhotos" ).Items[ 0 ].SubItems[ 1 ].Text );
 			}
 		}
 	}
