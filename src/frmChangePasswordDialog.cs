@@ -17,6 +17,7 @@ namespace DesignSpace
 		public frmChangePasswordDialog()
 		{
 			this.ClientSize = new Size( 312, 12 );
+			frmInputDialog.AddOKCancel( this );
 			txtUsername = AddField( "Username:", "txtUsername" );
 			txtPassword = AddField( "Password:", "txtPassword" );
 			txtPassword.PasswordChar = '*';
@@ -24,11 +25,12 @@ namespace DesignSpace
 		}
 
 		/// <summary>
-		/// Adds a captioned text box in a new row under the rows already there.
+		/// Adds a captioned text box in a new row between the rows already there and the
+		/// buttons, which move down with the bottom edge.
 		/// </summary>
 		protected TextBox AddField( string caption, string name )
 		{
-			int top = this.ClientSize.Height;
+			int top = this.ClientSize.Height - 40;
 
 			Label label = new Label();
 			label.Text = caption;
@@ -42,18 +44,8 @@ namespace DesignSpace
 
 			this.Controls.Add( label );
 			this.Controls.Add( field );
-			this.ClientSize = new Size( this.ClientSize.Width, top + 28 );
+			this.ClientSize = new Size( this.ClientSize.Width, this.ClientSize.Height + 28 );
 			return field;
-		}
-
-		/// <summary>
-		/// The buttons go in when the dialog is about to show, under every field that the
-		/// constructors added.
-		/// </summary>
-		protected override void OnLoad( EventArgs e )
-		{
-			frmInputDialog.AddOKCancel( this );
-			base.OnLoad( e );
 		}
 
 		protected override void OnFormClosed( FormClosedEventArgs e )

@@ -30,31 +30,34 @@ namespace DesignSpace
 		}
 
 		/// <summary>
-		/// Gives a dialog its OK and Cancel buttons under what it holds and makes it a fixed
-		/// dialog. OK closes it with DialogResult.OK, also on Enter; Cancel and Escape close it
-		/// with DialogResult.Cancel.
+		/// Gives a dialog its OK and Cancel buttons under what it holds, anchored to its bottom
+		/// edge, and makes it a fixed dialog. OK closes it with DialogResult.OK, also on Enter;
+		/// Cancel and Escape close it with DialogResult.Cancel.
 		/// </summary>
 		internal static void AddOKCancel( Form dialog )
 		{
+			dialog.ClientSize = new Size( dialog.ClientSize.Width, dialog.ClientSize.Height + 40 );
+
 			Button btnOK = new Button();
 			btnOK.Name = "btnOK";
 			btnOK.Text = "OK";
 			btnOK.DialogResult = DialogResult.OK;
-			btnOK.Location = new Point( dialog.ClientSize.Width - 174, dialog.ClientSize.Height + 4 );
+			btnOK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+			btnOK.Location = new Point( dialog.ClientSize.Width - 174, dialog.ClientSize.Height - 36 );
 
 			Button btnCancel = new Button();
 			btnCancel.Name = "btnCancel";
 			btnCancel.Text = "Cancel";
 			btnCancel.DialogResult = DialogResult.Cancel;
-			btnCancel.Location = new Point( dialog.ClientSize.Width - 87, dialog.ClientSize.Height + 4 );
+			btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+			btnCancel.Location = new Point( dialog.ClientSize.Width - 87, dialog.ClientSize.Height - 36 );
 
 			dialog.Controls.Add( btnOK );
 			dialog.Controls.Add( btnCancel );
-			dialog.ClientSize = new Size( dialog.ClientSize.Width, dialog.ClientSize.Height + 40 );
 			dialog.AcceptButton = btnOK;
 			dialog.CancelButton = btnCancel;
 			dialog.FormBorderStyle = FormBorderStyle.FixedDialog;
-			dialog.StartPosition = FormStartPosition.CenterParent;
+			dialog.StartPosition = FormStartPosition.CenterScreen;
 			dialog.MaximizeBox = false;
 			dialog.MinimizeBox = false;
 			dialog.ShowInTaskbar = false;
