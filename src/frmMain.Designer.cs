@@ -238,23 +238,23 @@ namespace DesignSpace
 			// pctGradientHeadline
 			this.pctGradientHeadline.Controls.Add(this.txtHeadline);
 			this.pctGradientHeadline.BackColor = Color.FromArgb(112, 0, 0, 0);
-			this.pctGradientHeadline.Location = new Point(220, 42);
-			this.pctGradientHeadline.Size = new Size(260, 26);
+			this.pctGradientHeadline.Location = new Point(215, 42);
+			this.pctGradientHeadline.Size = new Size(170, 26);
 			// pctGradientMood
 			this.pctGradientMood.Controls.Add(this.txtMood);
 			this.pctGradientMood.BackColor = Color.FromArgb(112, 0, 0, 0);
-			this.pctGradientMood.Location = new Point(220, 72);
-			this.pctGradientMood.Size = new Size(260, 26);
+			this.pctGradientMood.Location = new Point(215, 72);
+			this.pctGradientMood.Size = new Size(170, 26);
 			// pctGradientLocation
 			this.pctGradientLocation.Controls.Add(this.txtLocation);
 			this.pctGradientLocation.BackColor = Color.FromArgb(112, 0, 0, 0);
-			this.pctGradientLocation.Location = new Point(220, 102);
-			this.pctGradientLocation.Size = new Size(260, 26);
+			this.pctGradientLocation.Location = new Point(215, 102);
+			this.pctGradientLocation.Size = new Size(170, 26);
 			// pctGradientURL
 			this.pctGradientURL.Controls.Add(this.txtURL);
 			this.pctGradientURL.BackColor = Color.FromArgb(112, 0, 0, 0);
 			this.pctGradientURL.Location = new Point(40, 270);
-			this.pctGradientURL.Size = new Size(410, 26);
+			this.pctGradientURL.Size = new Size(345, 26);
 			// pctGradientContactOptions
 			this.pctGradientContactOptions.BackColor = Color.FromArgb(112, 0, 0, 0);
 			this.pctGradientContactOptions.Location = new Point(40, 365);
@@ -264,44 +264,44 @@ namespace DesignSpace
 			this.lblURL.Cursor = Cursors.IBeam;
 			this.lblURL.ForeColor = Color.White;
 			this.lblURL.Location = new Point(4, 5);
-			this.lblURL.Size = new Size(402, 16);
+			this.lblURL.Size = new Size(337, 16);
 			this.lblURL.Text = "http://www.myspace.com/[your_page]";
 			// txtURL
 			this.txtURL.Location = new Point(2, 3);
-			this.txtURL.Size = new Size(406, 20);
+			this.txtURL.Size = new Size(341, 20);
 			this.txtURL.Visible = false;
 			// lblHeadline
 			this.lblHeadline.BackColor = Color.Transparent;
 			this.lblHeadline.Cursor = Cursors.IBeam;
 			this.lblHeadline.ForeColor = Color.White;
 			this.lblHeadline.Location = new Point(4, 5);
-			this.lblHeadline.Size = new Size(252, 16);
+			this.lblHeadline.Size = new Size(162, 16);
 			this.lblHeadline.Text = "{Insert Headline}";
 			// txtHeadline
 			this.txtHeadline.Location = new Point(2, 3);
-			this.txtHeadline.Size = new Size(256, 20);
+			this.txtHeadline.Size = new Size(166, 20);
 			this.txtHeadline.Visible = false;
 			// lblMood
 			this.lblMood.BackColor = Color.Transparent;
 			this.lblMood.Cursor = Cursors.IBeam;
 			this.lblMood.ForeColor = Color.White;
 			this.lblMood.Location = new Point(4, 5);
-			this.lblMood.Size = new Size(252, 16);
+			this.lblMood.Size = new Size(162, 16);
 			this.lblMood.Text = "{Insert Mood}";
 			// txtMood
 			this.txtMood.Location = new Point(2, 3);
-			this.txtMood.Size = new Size(256, 20);
+			this.txtMood.Size = new Size(166, 20);
 			this.txtMood.Visible = false;
 			// lblLocation
 			this.lblLocation.BackColor = Color.Transparent;
 			this.lblLocation.Cursor = Cursors.IBeam;
 			this.lblLocation.ForeColor = Color.White;
 			this.lblLocation.Location = new Point(4, 5);
-			this.lblLocation.Size = new Size(252, 16);
+			this.lblLocation.Size = new Size(162, 16);
 			this.lblLocation.Text = "{Insert Location}";
 			// txtLocation
 			this.txtLocation.Location = new Point(2, 3);
-			this.txtLocation.Size = new Size(256, 20);
+			this.txtLocation.Size = new Size(166, 20);
 			this.txtLocation.Visible = false;
 			// lblLabelContactOptions
 			this.lblLabelContactOptions.BackColor = Color.Transparent;
@@ -697,7 +697,7 @@ namespace DesignSpace
 			this.lblLabelBackgroundStyle.BackColor = Color.Transparent;
 			this.lblLabelBackgroundStyle.ForeColor = Color.White;
 			this.lblLabelBackgroundStyle.Location = new Point(5, 137);
-			this.lblLabelBackgroundStyle.Size = new Size(120, 16);
+			this.lblLabelBackgroundStyle.Size = new Size(86, 16);
 			this.lblLabelBackgroundStyle.Text = "Style:";
 			// cmbBackgroundStyle
 			this.cmbBackgroundStyle.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -711,7 +711,7 @@ namespace DesignSpace
 			this.lblLabelBackgroundScrolling.BackColor = Color.Transparent;
 			this.lblLabelBackgroundScrolling.ForeColor = Color.White;
 			this.lblLabelBackgroundScrolling.Location = new Point(5, 164);
-			this.lblLabelBackgroundScrolling.Size = new Size(120, 16);
+			this.lblLabelBackgroundScrolling.Size = new Size(86, 16);
 			this.lblLabelBackgroundScrolling.Text = "Scrolling:";
 			// cmbBackgroundScrolling
 			this.cmbBackgroundScrolling.DropDownStyle = ComboBoxStyle.DropDownList;
