@@ -168,6 +168,12 @@ namespace DesignSpace.Tests
 			Assert.Equal( answers.Length, next );
 		}
 
+		/// <summary>Clicks a menu item, as the user does, through the handler it is wired to.</summary>
+		public void Menu( string item )
+		{
+			Do( () => Field<ToolStripMenuItem>( item ).PerformClick() );
+		}
+
 		public void Copy( string text )
 		{
 			Do( () => Clipboard.SetText( text ) );
@@ -177,7 +183,7 @@ namespace DesignSpace.Tests
 		public void Paste( string text, string menuItem, params Action<Form>[] answers )
 		{
 			Copy( text );
-			Modal( () => Field<ToolStripMenuItem>( menuItem ).PerformClick(), answers );
+			Modal( () => Menu( menuItem ), answers );
 		}
 
 		/// <summary>The text of a MessageBox window.</summary>

@@ -22,7 +22,7 @@ namespace DesignSpace.Tests
 			using ( var app = new App() )
 			{
 				SetURL( app, "http://example.test/me" );
-				app.Modal( "newToolStripMenuItem_Click", App.Message( "Save changes made to the current project?", DialogResult.No ) );
+				app.Modal( () => app.Menu( "newToolStripMenuItem" ), App.Message( "Save changes made to the current project?", DialogResult.No ) );
 				Assert.Equal( DefaultURL, app.Field<Label>( "lblURL" ).Text );
 				Assert.Equal( 1, app.StateCount );
 			}
@@ -36,7 +36,7 @@ namespace DesignSpace.Tests
 			using ( var app = new App() )
 			{
 				SetURL( app, "http://example.test/first" );
-				app.Modal( "saveToolStripMenuItem_Click", App.Dialog<SaveFileDialog>( d => d.FileName = file ), App.Message( "Project saved successfully!" ) );
+				app.Modal( () => app.Menu( "saveToolStripMenuItem" ), App.Dialog<SaveFileDialog>( d => d.FileName = file ), App.Message( "Project saved successfully!" ) );
 				Assert.False( app.Field<ToolStripMenuItem>( "saveToolStripMenuItem" ).Enabled );
 				SetURL( app, "http://example.test/second" );
 				app.Modal( () => app.Key( "frmMain_KeyDown", Keys.Control | Keys.S ), App.Message( "Project saved successfully!" ) );
@@ -115,9 +115,9 @@ namespace DesignSpace.Tests
 				app.Paste( ListTests.Embed( "sampleVid02" ), "toolStripMenuItemPasteVideo" );
 				app.Click( "UpdateSaveState" );
 				string saved = app.Get( () => app.Field<XmlDocument>( "saveState" ).DocumentElement.LastChild.OuterXml );
-				app.Modal( "saveAsToolStripMenuItem_Click", App.Dialog<SaveFileDialog>( d => d.FileName = file ), App.Message( "Project saved successfully!" ) );
+				app.Modal( () => app.Menu( "saveAsToolStripMenuItem" ), App.Dialog<SaveFileDialog>( d => d.FileName = file ), App.Message( "Project saved successfully!" ) );
 				app.Click( "newToolStripMenuItem_Click" );
-				app.Modal( "openToolStripMenuItem_Click", App.Dialog<OpenFileDialog>( d => d.FileName = file ) );
+				app.Modal( () => app.Menu( "openToolStripMenuItem" ), App.Dialog<OpenFileDialog>( d => d.FileName = file ) );
 				app.Click( "UpdateSaveState" );
 				Assert.Equal( saved, app.Get( () => app.Field<XmlDocument>( "saveState" ).DocumentElement.LastChild.OuterXml ) );
 				Assert.Equal( "caption", app.Field<ListView>( "lstMyPhotos" ).Items[ 0 ].SubItems[ 1 ].Text );

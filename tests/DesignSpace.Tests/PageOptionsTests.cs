@@ -56,9 +56,9 @@ namespace DesignSpace.Tests
 				app.Click( "btnBackground_Click" );
 				Assert.Equal( new Size( 32, 32 ), app.Field<PictureBox>( "pctBackgroundPreview" ).BackgroundImage.Size );
 				Assert.Equal( Images + "DarkGlass.png", app.State( "backgroundImage" ) );
-				app.Do( () => app.Field<ToolStripMenuItem>( "pasteURLToolStripMenuItem" ).PerformClick() );
+				app.Menu( "pasteURLToolStripMenuItem" );
 				Assert.Equal( Images + "DarkGlass.png", app.State( "appletBackgroundImage" ) );
-				app.Do( () => app.Field<ToolStripMenuItem>( "changeProfilePictureToolStripMenuItem" ).PerformClick() );
+				app.Menu( "changeProfilePictureToolStripMenuItem" );
 				Assert.Equal( Images + "DarkGlass.png", app.State( "profileImage" ) );
 				app.Copy( Images + "tile.jpg" );
 				app.Click( "btnTableTile_Click" );
@@ -100,7 +100,7 @@ namespace DesignSpace.Tests
 		{
 			using ( var app = new App() )
 			{
-				app.Modal( () => app.Field<ToolStripMenuItem>( "toolStripMenuItemTabTintColor" ).PerformClick(),
+				app.Modal( () => app.Menu( "toolStripMenuItemTabTintColor" ),
 					App.Dialog<ColorDialog>( d => d.Color = Color.Blue ) );
 				Assert.Equal( "0.0.255", app.State( "tabTintColor" ) );
 				Bitmap tab = app.Get( () => new Bitmap( app.Field<PictureBox>( "pctAboutMe" ).Image ) );

@@ -26,7 +26,7 @@ namespace DesignSpace.Tests
 				{
 					// The last step hands preview.html to the shell; Mono's shell execute raises
 					// Win32Exception here, after every file is written.
-					var handOff = Record.Exception( () => app.Key( "frmMain_KeyDown", Keys.Control | Keys.B ) );
+					var handOff = Record.Exception( () => app.Menu( "previewInBrowserToolStripMenuItem" ) );
 					Assert.True( handOff == null || handOff is Win32Exception, handOff?.ToString() );
 				}
 			}

@@ -15,7 +15,7 @@ namespace DesignSpace.Tests
 				App.Fill( "txtUsername", "demo", "txtPassword", password, "txtMySpaceID", "4242" )
 			};
 			answers.AddRange( then );
-			app.Modal( "uploadToDesignSpaceServersToolStripMenuItem_Click", answers.ToArray() );
+			app.Modal( () => app.Menu( "uploadToDesignSpaceServersToolStripMenuItem" ), answers.ToArray() );
 		}
 
 		[Fact]
@@ -75,7 +75,7 @@ namespace DesignSpace.Tests
 			Settings.Default.Password = "old";
 			using ( var app = new App() )
 			{
-				app.Modal( "changePasswordToolStripMenuItem_Click", window =>
+				app.Modal( () => app.Menu( "changePasswordToolStripMenuItem" ), window =>
 				{
 					Assert.Equal( "demo", window.Controls[ "txtUsername" ].Text );
 					Assert.Equal( "old", window.Controls[ "txtPassword" ].Text );
