@@ -95,11 +95,6 @@ namespace DesignSpace.Tests
 			return (T)typeof( frmMain ).GetField( name, BindingFlags.NonPublic | BindingFlags.Instance ).GetValue( Form );
 		}
 
-		public void SetField( string name, object value )
-		{
-			typeof( frmMain ).GetField( name, BindingFlags.NonPublic | BindingFlags.Instance ).SetValue( Form, value );
-		}
-
 		/// <summary>An attribute of the undo state that is current now.</summary>
 		public string State( string attribute )
 		{
