@@ -11,7 +11,7 @@ namespace DesignSpace.Tests
 		static readonly string Dir = Directory.CreateDirectory( Path.Combine( Path.GetTempPath(), "designspace-files" ) ).FullName;
 		const string DefaultURL = "http://www.myspace.com/[your_page]";
 
-		static void SetURL( App app, string text )
+		internal static void SetURL( App app, string text )
 		{
 			app.Do( () => app.Field<Label>( "lblURL" ).Text = text );
 		}

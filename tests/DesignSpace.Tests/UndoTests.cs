@@ -8,7 +8,7 @@ namespace DesignSpace.Tests
 	{
 		static void SetURL( App app, int n )
 		{
-			app.Do( () => app.Field<Label>( "lblURL" ).Text = "http://example.test/" + n );
+			FileTests.SetURL( app, "http://example.test/" + n );
 		}
 
 		[Fact]
