@@ -505,8 +505,16 @@ namespace DesignSpace
             htmlWriter.Close();
             htmlFile.Close();
             // Opening the .html path hands it to the shell, which shows it in whatever program is
-            // registered for .html files.
-            System.Diagnostics.Process.Start(previewDirectory + "\\preview.html");
+            // registered for .html files. Mono's shell execute never falls back to xdg-open on Unix,
+            // so there the page is handed to xdg-open by name.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                System.Diagnostics.Process.Start("xdg-open", "\"" + Path.Combine(previewDirectory, "preview.html") + "\"");
+            }
+            else
+            {
+                System.Diagnostics.Process.Start(previewDirectory + "\\preview.html");
+            }
         }
 
         /// <summary>

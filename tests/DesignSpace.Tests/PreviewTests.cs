@@ -1,5 +1,7 @@
-using System.ComponentModel;
+using System;
+using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,7 +10,7 @@ namespace DesignSpace.Tests
 	public class PreviewTests
 	{
 		[Fact]
-		public void Preview_WritesThePageImagesAndVariablesIntoThePerUserFolder()
+		public void Preview_WritesThePageIntoThePerUserFolderAndHandsItToXdgOpen()
 		{
 			string preview = Path.Combine( Application.LocalUserAppDataPath, "Preview" );
 			if ( Directory.Exists( preview ) )
@@ -20,18 +22,30 @@ namespace DesignSpace.Tests
 			if ( provided )
 				Directory.CreateDirectory( bundled );
 			File.Copy( Path.Combine( App.Root, "src/Preview/ad.png" ), Path.Combine( bundled, "ad.png" ), true );
+			// The last step hands preview.html to xdg-open: a stand-in first on PATH writes down
+			// what it was given.
+			string opener = Path.Combine( Path.GetTempPath(), "designspace-xdg-open-" + Process.GetCurrentProcess().Id );
+			Directory.CreateDirectory( opener );
+			string opened = Path.Combine( opener, "opened" );
+			File.WriteAllText( Path.Combine( opener, "xdg-open" ), "#!/bin/sh\nprintf %s \"$1\" > \"$0.tmp\" && mv \"$0.tmp\" " + opened + "\n" );
+			Process.Start( "chmod", "+x " + Path.Combine( opener, "xdg-open" ) ).WaitForExit();
+			string path = Environment.GetEnvironmentVariable( "PATH" );
+			Environment.SetEnvironmentVariable( "PATH", opener + ":" + path );
 			try
 			{
 				using ( var app = new App() )
+					app.Menu( "previewInBrowserToolStripMenuItem" );
+				for ( int i = 0; !File.Exists( opened ); i++ )
 				{
-					// The last step hands preview.html to the shell; Mono's shell execute raises
-					// Win32Exception here, after every file is written.
-					var handOff = Record.Exception( () => app.Menu( "previewInBrowserToolStripMenuItem" ) );
-					Assert.True( handOff == null || handOff is Win32Exception, handOff?.ToString() );
+					Assert.True( i < 100, "xdg-open was not started" );
+					Thread.Sleep( 100 );
 				}
+				Assert.Equal( Path.Combine( preview, "preview.html" ), File.ReadAllText( opened ) );
 			}
 			finally
 			{
+				Environment.SetEnvironmentVariable( "PATH", path );
+				Directory.Delete( opener, true );
 				if ( provided )
 					Directory.Delete( bundled, true );
 			}
