@@ -216,7 +216,10 @@ namespace DesignSpace
                 undoRedoFlag = false;
                 // The undo button is enabled when the restored state is not the first one. The
                 // redo button is enabled when it is not the last child node. For example, with
-                // five states and index 4, only undo is enabled.
+                // five states and index 4, only undo is enabled. Both start disabled, so neither
+                // stays enabled from the project shown before.
+                pctUndo.Enabled = false;
+                pctRedo.Enabled = false;
                 if (saveStateIndex > 0)
                 {
                     pctUndo.Enabled = true;

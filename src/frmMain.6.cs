@@ -350,8 +350,10 @@ namespace DesignSpace
             LoadSaveState();
             undoRedoFlag = false;
 
-            // With these defaults (index 0, one state) neither condition holds. These lines only
-            // ever enable the buttons, never disable them.
+            // With these defaults (index 0, one state) neither condition holds, so both buttons
+            // stay disabled, whatever the project before had enabled.
+            pctUndo.Enabled = false;
+            pctRedo.Enabled = false;
             if (saveStateIndex > 0)
             {
                 pctUndo.Enabled = true;

@@ -25,6 +25,7 @@ namespace DesignSpace.Tests
 				app.Modal( () => app.Menu( "newToolStripMenuItem" ), App.Message( "Save changes made to the current project?", DialogResult.No ) );
 				Assert.Equal( DefaultURL, app.Field<Label>( "lblURL" ).Text );
 				Assert.Equal( 1, app.StateCount );
+				Assert.False( app.Field<PictureBox>( "pctUndo" ).Enabled );
 			}
 		}
 
@@ -66,7 +67,8 @@ namespace DesignSpace.Tests
 			{
 				SetURL( app, "http://example.test/saved" );
 				app.Modal( "saveAsToolStripMenuItem_Click", App.Dialog<SaveFileDialog>( d => d.FileName = file ), App.Message( "Project saved successfully!" ) );
-				app.Click( "newToolStripMenuItem_Click" );
+				// Undo leaves redo enabled: the opened project, at its last state, turns it off.
+				app.Click( "pctUndo_Click" );
 				string templates = app.Field<string>( "templateDirectory" );
 				Directory.CreateDirectory( templates );
 				try
