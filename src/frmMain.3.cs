@@ -229,6 +229,7 @@ namespace DesignSpace
                     pctRedo.Enabled = true;
                 }
                 currentFile = dialog.FileName;
+                changesMadeSinceSave = false;
                 saveToolStripMenuItem.Enabled = false;
             }
         }

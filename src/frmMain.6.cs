@@ -363,9 +363,10 @@ namespace DesignSpace
                 pctRedo.Enabled = true;
             }
 
-            // The new project has no file yet, so Save stays disabled and the generated code panel
-            // is hidden.
+            // The new project has no file yet and no changes, so Save stays disabled and the
+            // generated code panel is hidden.
             currentFile = "";
+            changesMadeSinceSave = false;
             saveToolStripMenuItem.Enabled = false;
             pnlMySpaceCode.Visible = false;
         }
