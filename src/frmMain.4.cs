@@ -317,7 +317,13 @@ namespace DesignSpace
                     Image img = this.GetImageFromURL(url);
                     Bitmap thumbnail = new Bitmap(120, 90);
                     Graphics g = Graphics.FromImage(thumbnail);
-                    g.DrawImage(img, 0, 0, thumbnail.Width, thumbnail.Height);
+                    // A photo that can no longer be read keeps its caption and URL, with a blank
+                    // thumbnail.
+                    if (img != null)
+                    {
+                        g.DrawImage(img, 0, 0, thumbnail.Width, thumbnail.Height);
+                    }
+                    g.Dispose();
                     photoImages.Images.Add(thumbnail);
                     ListViewItem lvi = new ListViewItem();
                     lvi.ImageIndex = photoImages.Images.Count - 1;
@@ -344,7 +350,7 @@ namespace DesignSpace
                     int stringLength = embed.IndexOf("&hl") - (embed.IndexOf("http://www.youtube.com/v/") + 25);
                     string youtubeID = embed.Substring(embed.IndexOf("http://www.youtube.com/v/") + 25, stringLength);
                     Image imgVTN = this.GetImageFromURL("http://img.youtube.com/vi/" + youtubeID + "/default.jpg");
-                    videoImages.Images.Add(imgVTN);
+                    videoImages.Images.Add(imgVTN ?? new Bitmap(120, 90));
                     ListViewItem lvi = new ListViewItem();
                     lvi.ImageIndex = videoImages.Images.Count - 1;
                     lvi.SubItems.Add(embed);

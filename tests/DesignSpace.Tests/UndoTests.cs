@@ -31,6 +31,33 @@ namespace DesignSpace.Tests
 		}
 
 		[Fact]
+		public void Redo_KeepsAPhotoAndAVideoWhoseImagesCanNoLongerBeRead()
+		{
+			using ( var app = new App() )
+			{
+				SetURL( app, 1 );
+				app.Do( () =>
+				{
+					var state = (System.Xml.XmlElement)app.Field<System.Xml.XmlDocument>( "saveState" ).DocumentElement.LastChild;
+					var photo = state.OwnerDocument.CreateElement( "Image" );
+					photo.SetAttribute( "caption", "gone" );
+					photo.SetAttribute( "url", "http://i576.photobucket.com/albums/ss209/sampleuser/gone.png" );
+					var video = state.OwnerDocument.CreateElement( "Video" );
+					video.SetAttribute( "embed", ListTests.Embed( "goneVid" ) );
+					state.AppendChild( photo );
+					state.AppendChild( video );
+				} );
+				app.Click( "pctUndo_Click" );
+				var unreadable = App.Message( "There was a problem reading the image from the URL on the clipboard." );
+				app.Modal( "pctRedo_Click", unreadable, unreadable );
+				Assert.Equal( "gone", app.Field<ListView>( "lstMyPhotos" ).Items[ 0 ].SubItems[ 1 ].Text );
+				Assert.Single( app.Field<ListView>( "lstMyVideos" ).Items );
+				SetURL( app, 2 );
+				Assert.Equal( 3, app.StateCount );
+			}
+		}
+
+		[Fact]
 		public void History_KeepsTheLast25States()
 		{
 			using ( var app = new App() )
