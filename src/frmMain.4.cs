@@ -402,6 +402,12 @@ namespace DesignSpace
                     break;
 
             }
+            // Combined styles are saved as, for example, "Bold, Italic": each later word adds its
+            // style to the first.
+            for (int i = 3; i < words.Length; i++)
+            {
+                fontStyle |= (FontStyle)Enum.Parse(typeof(FontStyle), words[i].Trim());
+            }
             Font resultFont = new Font(fontFamily, fontSize, fontStyle, GraphicsUnit.Pixel);
             return resultFont;
         }

@@ -95,14 +95,14 @@ namespace DesignSpace.Tests
 			using ( var app = new App() )
 			{
 				Assert.Equal( "130.88.38", app.State( "backgroundColor" ) );
-				app.Do( () => app.Field<Label>( "lblFontPreview" ).Font = new Font( "DejaVu Serif", 12F, FontStyle.Bold ) );
+				app.Do( () => app.Field<Label>( "lblFontPreview" ).Font = new Font( "DejaVu Serif", 12F, FontStyle.Bold | FontStyle.Italic ) );
 				app.Do( () => app.Field<Label>( "lblLinkColor" ).BackColor = Color.FromArgb( 1, 2, 3 ) );
-				Assert.Equal( "DejaVu Serif,12,Bold", app.State( "fontFamily" ) );
+				Assert.Equal( "DejaVu Serif,12,Bold, Italic", app.State( "fontFamily" ) );
 				Assert.Equal( "1.2.3", app.State( "linkColor" ) );
 				app.Click( "pctUndo_Click" );
 				app.Click( "pctRedo_Click" );
 				Font font = app.Field<Label>( "lblFontPreview" ).Font;
-				Assert.Equal( new object[] { "DejaVu Serif", 12F, FontStyle.Bold, GraphicsUnit.Pixel }, new object[] { font.FontFamily.Name, font.Size, font.Style, font.Unit } );
+				Assert.Equal( new object[] { "DejaVu Serif", 12F, FontStyle.Bold | FontStyle.Italic, GraphicsUnit.Pixel }, new object[] { font.FontFamily.Name, font.Size, font.Style, font.Unit } );
 				Assert.Equal( Color.FromArgb( 1, 2, 3 ), app.Field<Label>( "lblLinkColor" ).BackColor );
 			}
 		}
