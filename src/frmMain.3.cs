@@ -341,16 +341,16 @@ namespace DesignSpace
             foreach (ListViewItem t in lstMyMusic.Items)
             {
                 string index = t.Index.ToString();
-                varsWriter.WriteLine("&track" + index + "Title=" + t.Text + "&");
-                varsWriter.WriteLine("&track" + index + "URL=" + t.SubItems[1].Text + "&");
+                varsWriter.WriteLine("&track" + index + "Title=" + EncodeSpecialCharacters(t.Text) + "&");
+                varsWriter.WriteLine("&track" + index + "URL=" + EncodeSpecialCharacters(t.SubItems[1].Text) + "&");
             }
             varsWriter.WriteLine("&trackCount=" + lstMyMusic.Items.Count.ToString() + "&");
             // Photos
             foreach (ListViewItem p in lstMyPhotos.Items)
             {
                 string index = p.Index.ToString();
-                varsWriter.WriteLine("&photo" + index + "Caption=" + p.SubItems[1].Text + "&");
-                varsWriter.WriteLine("&photo" + index + "URL=" + p.SubItems[2].Text + "&");
+                varsWriter.WriteLine("&photo" + index + "Caption=" + EncodeSpecialCharacters(p.SubItems[1].Text) + "&");
+                varsWriter.WriteLine("&photo" + index + "URL=" + EncodeSpecialCharacters(p.SubItems[2].Text) + "&");
             }
             varsWriter.WriteLine("&photoCount=" + lstMyPhotos.Items.Count.ToString() + "&");
 

@@ -11,8 +11,8 @@ namespace DesignSpace
 		{
 			string variableString = "";
 
-			variableString = variableString + "&abgURL=" + currentAppletBackgroundImagePath + "&" + Environment.NewLine;
-			variableString = variableString + "&piURL=" + currentProfileImagePath + "&" + Environment.NewLine;
+			variableString = variableString + "&abgURL=" + EncodeSpecialCharacters(currentAppletBackgroundImagePath) + "&" + Environment.NewLine;
+			variableString = variableString + "&piURL=" + EncodeSpecialCharacters(currentProfileImagePath) + "&" + Environment.NewLine;
 
 			variableString = variableString + "&trackCount=" + lstMyMusic.Items.Count + "&" + Environment.NewLine;
 
@@ -21,8 +21,8 @@ namespace DesignSpace
 			{
 				string inc = li.Index.ToString();
 
-				variableString = variableString + "&track" + inc + "Title=" + li.Text + "&" + Environment.NewLine;
-				variableString = variableString + "&track" + inc + "URL=" + li.SubItems[1].Text + "&" + Environment.NewLine;
+				variableString = variableString + "&track" + inc + "Title=" + EncodeSpecialCharacters(li.Text) + "&" + Environment.NewLine;
+				variableString = variableString + "&track" + inc + "URL=" + EncodeSpecialCharacters(li.SubItems[1].Text) + "&" + Environment.NewLine;
 			}
 
 			variableString = variableString + "&photoCount=" + lstMyPhotos.Items.Count + "&" + Environment.NewLine;
@@ -33,15 +33,15 @@ namespace DesignSpace
 
 				// Each photo item needs at least three columns: caption in column 1 and URL in
 				// column 2.
-				variableString = variableString + "&photo" + inc + "Caption=" + li.SubItems[1].Text + "&" + Environment.NewLine;
-				variableString = variableString + "&photo" + inc + "URL=" + li.SubItems[2].Text + "&" + Environment.NewLine;
+				variableString = variableString + "&photo" + inc + "Caption=" + EncodeSpecialCharacters(li.SubItems[1].Text) + "&" + Environment.NewLine;
+				variableString = variableString + "&photo" + inc + "URL=" + EncodeSpecialCharacters(li.SubItems[2].Text) + "&" + Environment.NewLine;
 			}
 
-			variableString = variableString + "&urlText=URL:  " + lblURL.Text + "&" + Environment.NewLine;
-			variableString = variableString + "&headlineText=" + lblHeadline.Text + "&" + Environment.NewLine;
-			variableString = variableString + "&moodText=Mood:  " + lblMood.Text + "&" + Environment.NewLine;
+			variableString = variableString + "&urlText=URL:  " + EncodeSpecialCharacters(lblURL.Text) + "&" + Environment.NewLine;
+			variableString = variableString + "&headlineText=" + EncodeSpecialCharacters(lblHeadline.Text) + "&" + Environment.NewLine;
+			variableString = variableString + "&moodText=Mood:  " + EncodeSpecialCharacters(lblMood.Text) + "&" + Environment.NewLine;
 			variableString = variableString + "&locationText=Location:" + Environment.NewLine +  
-				lblLocation.Text + "&" + Environment.NewLine;
+				EncodeSpecialCharacters(lblLocation.Text) + "&" + Environment.NewLine;
 
 			string outputAbout = EncodeSpecialCharacters(pnlAboutMe.Controls["txtAboutMe"].Text);
 			string outputInterests = EncodeSpecialCharacters(pnlInterests.Controls["txtInterests"].Text);

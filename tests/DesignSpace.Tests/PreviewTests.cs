@@ -34,7 +34,10 @@ namespace DesignSpace.Tests
 			try
 			{
 				using ( var app = new App() )
+				{
+					app.Paste( ListTests.Song, "toolStripMenuItemPasteSongURL", App.Fill( "txtInput", "Tom & Jerry" ) );
 					app.Menu( "previewInBrowserToolStripMenuItem" );
+				}
 				for ( int i = 0; !File.Exists( opened ); i++ )
 				{
 					Assert.True( i < 100, "xdg-open was not started" );
@@ -51,7 +54,8 @@ namespace DesignSpace.Tests
 			}
 			foreach ( string file in new[] { "ad.png", "pi", "bg", "abg" } )
 				Assert.True( File.Exists( Path.Combine( preview, file ) ), file );
-			Assert.Contains( "&trackCount=0&", File.ReadAllText( Path.Combine( preview, "vars.txt" ) ) );
+			Assert.Contains( "&trackCount=1&", File.ReadAllText( Path.Combine( preview, "vars.txt" ) ) );
+			Assert.Contains( "&track0Title=Tom [.amp.] Jerry&", File.ReadAllText( Path.Combine( preview, "vars.txt" ) ) );
 			Assert.Contains( "tabTintTransform=150,100,50&", File.ReadAllText( Path.Combine( preview, "vars.txt" ) ) );
 			string html = File.ReadAllText( Path.Combine( preview, "preview.html" ) );
 			Assert.Contains( "<body bgcolor=\"#825826\" style=\"background-image: url(bg); background-repeat: repeat;\">", html );

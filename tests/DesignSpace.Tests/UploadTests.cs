@@ -26,6 +26,7 @@ namespace DesignSpace.Tests
 			using ( var app = new App() )
 			{
 				app.Do( () => app.Field<Label>( "lblHeadline" ).Text = "He said \"hi\" & it's me" );
+				app.Paste( ListTests.Song, "toolStripMenuItemPasteSongURL", App.Fill( "txtInput", "Tom & Jerry" ) );
 				Login( app, "demo123", App.Message( "Server Response: Layout uploaded successfully!" ) );
 				string code = app.Field<TextBox>( "txtMySpaceCode" ).Text;
 				Assert.Contains( "fuseaction=mail.message&friendID=4242", code );
@@ -35,7 +36,8 @@ namespace DesignSpace.Tests
 			}
 			Assert.Equal( "4242", Settings.Default.MySpaceID );
 			string layout = File.ReadAllText( stored );
-			Assert.Contains( "&headlineText=He said \"hi\" & it's me&\n", layout );
+			Assert.Contains( "&headlineText=He said [.qt.]hi[.qt.] [.amp.] it[.aps.]s me&\n", layout );
+			Assert.Contains( "&track0Title=Tom [.amp.] Jerry&\n", layout );
 			Assert.Contains( "&piURL=http://i576.photobucket.com/albums/ss209/sampleuser/Default-Profile-Image.png&\n", layout );
 		}
 
