@@ -473,7 +473,7 @@ namespace DesignSpace
             // Create the preview.html file
             string html = "<html xmlns=\"http://www.w3.org/1999/xhtml\" xml:lang=\"en\" lang=\"en\">" + Environment.NewLine
                 + "   <head>" + Environment.NewLine
-                + "       <meta http-equiv=\"Content-Type\" content=text/html; charset=iso-8859-1\" />" + Environment.NewLine
+                + "       <meta http-equiv=\"Content-Type\" content=\"text/html; charset=iso-8859-1\" />" + Environment.NewLine
                 + "       <title>DesignSpace Preview</title>" + Environment.NewLine
                 + "       <style>a:link, a:hover, a:active, a:visited {color: " + lblLinkColor.BackColor.ToArgb().ToString("X").Substring(2, 6) + "}</style>" + Environment.NewLine
                 + "   </head>" + Environment.NewLine
@@ -492,8 +492,8 @@ namespace DesignSpace
                 + "       " + sideTableRow
                 + "       <div style=\"width: 1024px; height: 400px; border: 0px; position: absolute; left: 50%; top: " + blogMarginTop + "px; margin-left: -512px; background-image: url(" + currentTableTilePath + ");\">" + Environment.NewLine
                 + "           <center><font face=\"Arial Narrow\" color=\"ffffff\" style=\"font-size: 60px;\">[Blog Section]</font></center>" + Environment.NewLine
-                + "           <br><font face=\"" + lblFontPreview.Font.FontFamily.Name + "\" color=\"#" + lblFontColor.BackColor.ToArgb().ToString("X").Substring(2, 6) + "\" style=\"" + lblFontPreview.Font.Size + "px;\">&nbsp;&nbsp;Font Preview</font>" + Environment.NewLine
-                + "           <br><font face=\"" + lblFontPreview.Font.FontFamily.Name + "\" color=\"#" + lblLinkColor.BackColor.ToArgb().ToString("X").Substring(2, 6) + "\" style=\"" + lblFontPreview.Font.Size + "px;\">&nbsp;&nbsp;<a href=\"#\">Link Preview</a></font>" + Environment.NewLine
+                + "           <br><font face=\"" + lblFontPreview.Font.FontFamily.Name + "\" color=\"#" + lblFontColor.BackColor.ToArgb().ToString("X").Substring(2, 6) + "\" style=\"font-size: " + lblFontPreview.Font.Size + "px;\">&nbsp;&nbsp;Font Preview</font>" + Environment.NewLine
+                + "           <br><font face=\"" + lblFontPreview.Font.FontFamily.Name + "\" color=\"#" + lblLinkColor.BackColor.ToArgb().ToString("X").Substring(2, 6) + "\" style=\"font-size: " + lblFontPreview.Font.Size + "px;\">&nbsp;&nbsp;<a href=\"#\">Link Preview</a></font>" + Environment.NewLine
                 + "       </div>" + Environment.NewLine
                 + "       <div style=\"width: 510px; height: 500px; border: 0px; position: absolute; left: 50%; top: " + friendsMarginTop + "px; margin-left: -512px; background-image: url(" + currentTableTilePath + ");\">" + Environment.NewLine
                 + "           <center><font face=\"Arial Narrow\" color=\"ffffff\" style=\"font-size: 60px;\">[Friends Section]</font></center>" + Environment.NewLine
