@@ -290,6 +290,11 @@ namespace DesignSpace
                     Image tableTile = this.GetImageFromURL(this.currentTableTilePath);
                     pctTableTilePreview.BackgroundImage = tableTile;
                 }
+                else
+                {
+                    this.currentTableTilePath = "";
+                    pctTableTilePreview.BackgroundImage = null;
+                }
             }
             catch (Exception)
             {
