@@ -446,12 +446,14 @@ namespace DesignSpace
                 HttpWebRequest webReq = (HttpWebRequest)WebRequest.Create(url);
                 webReq.Timeout = 5000;
                 webReq.ReadWriteTimeout = 20000;
-                HttpWebResponse webRes = (HttpWebResponse)webReq.GetResponse();
-                Stream web_media = webRes.GetResponseStream();
-                img = Image.FromStream(web_media);
-                // Closing the response hands its connection back. Left open, it stays taken and
-                // after a few images every new request waits until it times out.
-                webRes.Close();
+                // Disposing the response hands its connection back, also when the data is not an
+                // image. Left open, it stays taken and after a few images every new request waits
+                // until it times out.
+                using (HttpWebResponse webRes = (HttpWebResponse)webReq.GetResponse())
+                {
+                    Stream web_media = webRes.GetResponseStream();
+                    img = Image.FromStream(web_media);
+                }
             }
             catch (Exception)
             {
