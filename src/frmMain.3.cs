@@ -551,6 +551,8 @@ namespace DesignSpace
             pctInterests.Image = TintImage(color, Resources.Interests_Tab_No_DS, tintRegion);
             pctDetails.Image = TintImage(color, Resources.Details_Tab_No_DS, tintRegion);
             pctImages.Image = TintImage(color, Resources.Images_Tab_No_DS, tintRegion);
+            tintRegion.Dispose();
+            path.Dispose();
             // The open-tab panel backgrounds are tinted without a region, so the whole image takes
             // the colour.
             pnlAboutMe.BackgroundImage = TintImage(color, Resources.Open_Tab);

@@ -310,6 +310,8 @@ namespace DesignSpace
             lstMyPhotos.Items.Clear();
             lstMyMusic.Items.Clear();
             lstMyVideos.Items.Clear();
+            photoImages.Images.Clear();
+            videoImages.Images.Clear();
 
             #region load galleries
             foreach (XmlNode childNode in saveStateNode.ChildNodes)
@@ -422,6 +424,7 @@ namespace DesignSpace
             Bitmap resultImage = new Bitmap(originalImage);
             Graphics g = Graphics.FromImage(resultImage);
             g.FillRectangle(new SolidBrush(Color.FromArgb(96, tintColor)), new Rectangle(0, 0, resultImage.Width, resultImage.Height));
+            g.Dispose();
 
             return resultImage;
         }
@@ -431,6 +434,7 @@ namespace DesignSpace
             Bitmap resultImage = new Bitmap(originalImage);
             Graphics g = Graphics.FromImage(resultImage);
             g.FillRegion(new SolidBrush(Color.FromArgb(96, tintColor)), region);
+            g.Dispose();
             return resultImage;
         }
 
@@ -509,6 +513,7 @@ namespace DesignSpace
                     lstMyMusic.Items.Add(lvi);
                     this.UpdateSaveState(sender, e);
                 }
+                frmInput.Dispose();
             }
             catch (Exception)
             {
@@ -525,6 +530,7 @@ namespace DesignSpace
                 Bitmap thumbnail = new Bitmap(120, 90);
                 Graphics g = Graphics.FromImage(thumbnail);
                 g.DrawImage(img, 0, 0, thumbnail.Width, thumbnail.Height);
+                g.Dispose();
                 photoImages.Images.Add(thumbnail);
 
                 string caption = "";
@@ -534,6 +540,7 @@ namespace DesignSpace
                 {
                     caption = frmInput.Controls["txtInput"].Text;
                 }
+                frmInput.Dispose();
                 ListViewItem lvi = new ListViewItem();
                 lvi.ImageIndex = photoImages.Images.Count - 1;
                 lvi.SubItems.Add(caption);
