@@ -44,10 +44,10 @@ namespace DesignSpace
             if (e.Button == MouseButtons.Left)
             {
                 // The picture box captures the mouse on mouse down. Releasing the capture before
-                // sending WM_NCLBUTTONDOWN with HTCAPTION (2) lets Windows run its own window-move
+                // sending WM_NCLBUTTONDOWN with HT_CAPTION lets Windows run its own window-move
                 // loop, as if the title bar had been grabbed.
                 ReleaseCapture();
-                SendMessage(Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
