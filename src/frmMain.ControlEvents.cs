@@ -35,7 +35,7 @@ namespace DesignSpace {
             webBrowserYouTube.Height = pnlWorkspace.Height;
 
             // Show the Current Version
-            lblVersion.Text = "ver. " + Application.ProductVersion.ToString();
+            lblVersion.Text = "ver. " + Application.ProductVersion;
 
             // Get Icons for Videos
             videoImages.ImageSize = new Size(120, 90);

@@ -372,9 +372,9 @@ namespace DesignSpace
             // Maps each 0-255 channel onto 50-150 for the tab tint transform. Worked example:
             // R=255 gives 150, R=0 gives 50, and R=128 gives 128/255*100+50 = 100.196, which
             // rounds to 100.
-            string r = Math.Round((decimal)lblTabTintColor.BackColor.R / (decimal)255 * (decimal)100 + (decimal)50).ToString();
-            string g = Math.Round((decimal)lblTabTintColor.BackColor.G / (decimal)255 * (decimal)100 + (decimal)50).ToString();
-            string b = Math.Round((decimal)lblTabTintColor.BackColor.B / (decimal)255 * (decimal)100 + (decimal)50).ToString();
+            string r = Math.Round((decimal)lblTabTintColor.BackColor.R / 255 * 100 + 50).ToString();
+            string g = Math.Round((decimal)lblTabTintColor.BackColor.G / 255 * 100 + 50).ToString();
+            string b = Math.Round((decimal)lblTabTintColor.BackColor.B / 255 * 100 + 50).ToString();
             varsWriter.WriteLine("&tabTintTransform=" + r + "," + g + "," + b + "&");
             varsWriter.Close();
             vars.Close();

@@ -375,14 +375,14 @@ namespace DesignSpace
         #region Custom Functions
         private Color GetColorFromString(string colorString)
         {
-            char[] delimiterChars = { char.Parse(".") };
+            char[] delimiterChars = { '.' };
             string[] words = colorString.Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
             return Color.FromArgb(Int32.Parse(words[0]), Int32.Parse(words[1]), Int32.Parse(words[2]));
         }
 
         private Font GetFontFromString(string fontString)
         {
-            char[] delimiterChars = { char.Parse(",") };
+            char[] delimiterChars = { ',' };
             string[] words = fontString.Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
             FontFamily fontFamily = new FontFamily(words[0]);
             float fontSize = float.Parse(words[1]);

@@ -66,9 +66,9 @@ namespace DesignSpace
 
 			// Maps each channel from 0–255 onto 50–150, so 0 gives 50, 255 gives 150 and 128 gives
 			// 128/255*100+50 ≈ 100.2, which rounds to 100.
-			string r = Math.Round((float)(lblTabTintColor.BackColor.R/255f *100f + 50f)).ToString();
-			string g = Math.Round((float)(lblTabTintColor.BackColor.G/255f *100f + 50f)).ToString();
-			string b = Math.Round((float)(lblTabTintColor.BackColor.B/255f *100f + 50f)).ToString();
+			string r = Math.Round(lblTabTintColor.BackColor.R/255f *100f + 50f).ToString();
+			string g = Math.Round(lblTabTintColor.BackColor.G/255f *100f + 50f).ToString();
+			string b = Math.Round(lblTabTintColor.BackColor.B/255f *100f + 50f).ToString();
 
 			variableString = variableString + "&tabTintTransform=" + r + "," + g + "," + b + "&";
 
