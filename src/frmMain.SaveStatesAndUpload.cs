@@ -415,8 +415,7 @@ namespace DesignSpace
             {
                 fontStyle |= (FontStyle)Enum.Parse(typeof(FontStyle), words[i].Trim());
             }
-            Font resultFont = new Font(fontFamily, fontSize, fontStyle, GraphicsUnit.Pixel);
-            return resultFont;
+            return new Font(fontFamily, fontSize, fontStyle, GraphicsUnit.Pixel);
         }
 
         private Bitmap TintImage(Color tintColor, Image originalImage)
@@ -474,9 +473,7 @@ namespace DesignSpace
         {
             Regex pattern = new Regex(@"((?<front>(?<attrib>width|height)(\=)(\""))(?<size>[0-9]{1,})(?<back>\""))", RegexOptions.IgnoreCase);
             MatchEvaluator evaluator = new MatchEvaluator(this.ReplaceSize);
-            String resultString;
-            resultString = pattern.Replace(youTubeObjectEmbedCode, evaluator);
-            return resultString;
+            return pattern.Replace(youTubeObjectEmbedCode, evaluator);
         }
         
         private string ReplaceSize(Match m)
@@ -490,8 +487,7 @@ namespace DesignSpace
             {
                 newSize = 295;
             }
-            string res = m.Groups["front"].Value + newSize + m.Groups["back"].Value;
-            return res;
+            return m.Groups["front"].Value + newSize + m.Groups["back"].Value;
         }
         #endregion
 

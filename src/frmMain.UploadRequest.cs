@@ -99,9 +99,8 @@ namespace DesignSpace
 				// "x2" pads each byte to two digits, so 0x0A becomes "0a".
 				s.Append(b.ToString("x2").ToLower());
 			}
-			string password = s.ToString();
 
-			return password;
+			return s.ToString();
 		}
 	}
 }
