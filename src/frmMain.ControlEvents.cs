@@ -14,8 +14,8 @@ namespace DesignSpace {
         private void frmMain_Load(object sender, EventArgs e) {
             // The splash is shown first and closed as the last step of this method, so it stays up
             // for the whole of the set-up below.
-            Form f = new SplashScreen();
-            f.Show();
+            Form splash = new SplashScreen();
+            splash.Show();
             // The splash would not paint until the message loop runs. Pumping messages once draws
             // it before the long set-up blocks the thread.
             Application.DoEvents();
@@ -193,7 +193,7 @@ namespace DesignSpace {
             toolTip.SetToolTip(lstMyMusic, "Right-Click to paste the URL of an mp3.");
             toolTip.SetToolTip(lstMyVideos, "Right-Click to paste the Embed Tag of a YouTube video.");
 
-            f.Close();
+            splash.Close();
 		}
 
         private void frmMain_Shown(object sender, EventArgs e) {
@@ -569,8 +569,8 @@ namespace DesignSpace {
                 // the casts below fail.
                 PictureBox pctImg = (PictureBox)pctImagePreview.Tag;
 
-                ArrayList Oinfo = (ArrayList)pctImg.Tag;
-                Oinfo[1] = cmbImageTransition.SelectedIndex;
+                ArrayList imageInfo = (ArrayList)pctImg.Tag;
+                imageInfo[1] = cmbImageTransition.SelectedIndex;
                 UpdateSaveState(sender, e);
             }
 

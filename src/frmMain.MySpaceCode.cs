@@ -24,21 +24,21 @@ namespace DesignSpace
             int friendsTopTop = 1434;
             int topFriendsTop = 1434;
 
-            string HTML = "";
+            string backgroundStyle = "";
             if (currentBackgroundImagePath != "")
             {
-                HTML = "background-image: url(" + currentBackgroundImagePath + ");";
+                backgroundStyle = "background-image: url(" + currentBackgroundImagePath + ");";
             }
             // Index 0 tiles the image and index 1 shows it once, centred. Any other index adds no
             // repeat rule. Without an image path these declarations still go into the body rule.
             if (cmbBackgroundStyle.SelectedIndex == 0)
             {
-                HTML += Environment.NewLine + " background-repeat: repeat;";
+                backgroundStyle += Environment.NewLine + " background-repeat: repeat;";
             }
             else if (cmbBackgroundStyle.SelectedIndex == 1)
             {
-                HTML += Environment.NewLine + " background-repeat: no-repeat;";
-                HTML += Environment.NewLine + "background-position: center center;";
+                backgroundStyle += Environment.NewLine + " background-repeat: no-repeat;";
+                backgroundStyle += Environment.NewLine + "background-position: center center;";
             }
 
             string videos = "";
@@ -127,7 +127,7 @@ namespace DesignSpace
             // the '#', so the colour is written as bare hex digits. The font and link colours
             // below are written the same way.
             content += "  background-color: " + System.Drawing.ColorTranslator.ToHtml(lblBackgroundColor.BackColor).Remove(0, 1) + ";" + Environment.NewLine;
-            content += "  " + HTML + Environment.NewLine;
+            content += "  " + backgroundStyle + Environment.NewLine;
             content += "}" + Environment.NewLine;
             content += "body, table, tr, td, th, .text, .nametext, .btext, .blacktext10, .blacktext12, .lightbluetext8, .orangetext15, .nametext, .redbtext, .redtext, .whitetext12, a, a.navbar, a.redlink, tr.userProfileURL td div, strong {" + Environment.NewLine;
             content += "  font-family: \"" + lblFontPreview.Font.FontFamily.Name + "\" !important;" + Environment.NewLine;

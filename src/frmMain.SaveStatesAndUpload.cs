@@ -356,8 +356,8 @@ namespace DesignSpace
                     string embed = childNode.Attributes.GetNamedItem("embed").Value;
                     int stringLength = embed.IndexOf("&hl") - (embed.IndexOf("http://www.youtube.com/v/") + 25);
                     string youtubeID = embed.Substring(embed.IndexOf("http://www.youtube.com/v/") + 25, stringLength);
-                    Image imgVTN = this.GetImageFromURL("http://img.youtube.com/vi/" + youtubeID + "/default.jpg");
-                    videoImages.Images.Add(imgVTN ?? new Bitmap(120, 90));
+                    Image videoThumbnail = this.GetImageFromURL("http://img.youtube.com/vi/" + youtubeID + "/default.jpg");
+                    videoImages.Images.Add(videoThumbnail ?? new Bitmap(120, 90));
                     ListViewItem lvi = new ListViewItem();
                     lvi.ImageIndex = videoImages.Images.Count - 1;
                     lvi.SubItems.Add(embed);
@@ -558,9 +558,9 @@ namespace DesignSpace
                 string embedTag = System.Windows.Forms.Clipboard.GetText();
                 int stringLength = embedTag.IndexOf("&hl") - (embedTag.IndexOf("http://www.youtube.com/v/") + 25);
                 string youtubeID = embedTag.Substring(embedTag.IndexOf("http://www.youtube.com/v/") + 25, stringLength);
-                Image imgVTN = this.GetImageFromURL("http://img.youtube.com/vi/" + youtubeID + "/default.jpg");
+                Image videoThumbnail = this.GetImageFromURL("http://img.youtube.com/vi/" + youtubeID + "/default.jpg");
 
-                videoImages.Images.Add(imgVTN);
+                videoImages.Images.Add(videoThumbnail);
 
                 ListViewItem lvi = new ListViewItem();
                 lvi.ImageIndex = videoImages.Images.Count - 1;

@@ -19,22 +19,22 @@ namespace DesignSpace
 			// Keys are numbered by list index, so they run from 0 to trackCount - 1.
 			foreach (ListViewItem li in lstMyMusic.Items)
 			{
-				string inc = li.Index.ToString();
+				string index = li.Index.ToString();
 
-				variableString = variableString + "&track" + inc + "Title=" + EncodeSpecialCharacters(li.Text) + "&" + Environment.NewLine;
-				variableString = variableString + "&track" + inc + "URL=" + EncodeSpecialCharacters(li.SubItems[1].Text) + "&" + Environment.NewLine;
+				variableString = variableString + "&track" + index + "Title=" + EncodeSpecialCharacters(li.Text) + "&" + Environment.NewLine;
+				variableString = variableString + "&track" + index + "URL=" + EncodeSpecialCharacters(li.SubItems[1].Text) + "&" + Environment.NewLine;
 			}
 
 			variableString = variableString + "&photoCount=" + lstMyPhotos.Items.Count + "&" + Environment.NewLine;
 
 			foreach (ListViewItem li in lstMyPhotos.Items)
 			{
-				string inc = li.Index.ToString();
+				string index = li.Index.ToString();
 
 				// Each photo item needs at least three columns: caption in column 1 and URL in
 				// column 2.
-				variableString = variableString + "&photo" + inc + "Caption=" + EncodeSpecialCharacters(li.SubItems[1].Text) + "&" + Environment.NewLine;
-				variableString = variableString + "&photo" + inc + "URL=" + EncodeSpecialCharacters(li.SubItems[2].Text) + "&" + Environment.NewLine;
+				variableString = variableString + "&photo" + index + "Caption=" + EncodeSpecialCharacters(li.SubItems[1].Text) + "&" + Environment.NewLine;
+				variableString = variableString + "&photo" + index + "URL=" + EncodeSpecialCharacters(li.SubItems[2].Text) + "&" + Environment.NewLine;
 			}
 
 			variableString = variableString + "&urlText=URL:  " + EncodeSpecialCharacters(lblURL.Text) + "&" + Environment.NewLine;
@@ -88,19 +88,19 @@ namespace DesignSpace
 		/// </summary>
 		private string GetMD5Hash(string input)
 		{
-			System.Security.Cryptography.MD5CryptoServiceProvider x = 
+			System.Security.Cryptography.MD5CryptoServiceProvider md5 = 
 				new System.Security.Cryptography.MD5CryptoServiceProvider();
 
-			byte[] bs = System.Text.Encoding.UTF8.GetBytes(input);
-			bs = x.ComputeHash(bs);
-			System.Text.StringBuilder s = new System.Text.StringBuilder();
-			foreach (byte b in bs)
+			byte[] bytes = System.Text.Encoding.UTF8.GetBytes(input);
+			bytes = md5.ComputeHash(bytes);
+			System.Text.StringBuilder hex = new System.Text.StringBuilder();
+			foreach (byte b in bytes)
 			{
 				// "x2" pads each byte to two digits, so 0x0A becomes "0a".
-				s.Append(b.ToString("x2").ToLower());
+				hex.Append(b.ToString("x2").ToLower());
 			}
 
-			return s.ToString();
+			return hex.ToString();
 		}
 	}
 }
